@@ -185,5 +185,8 @@ public sealed partial class MessageDialog : Form {
 
         public CheckBoxHolder() {
         }
+
+        public void vy(object sender, EventArgs e) {
+        }
     }
 }

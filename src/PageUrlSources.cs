@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using z = StringResources;
 
 public static partial class PageUrlSources
 {
@@ -51,5 +52,16 @@ public static partial class PageUrlSources
             target.sh(new Uri(candidateURL));
             yield return target;
         }
+    }
+
+    internal static string qs(string URL)
+    {
+        return cj.ayg(URL)["proxies"];
+    }
+
+    internal static string aws(string URL)
+    {
+        string fallbacks;
+        return cj.ayg(URL).TryGetValue("fallbacks", out fallbacks) ? fallbacks : string.Empty;
     }
 }

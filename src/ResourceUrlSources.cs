@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using z = StringResources;
 
 public static partial class ResourceUrlSources
 {
@@ -12,9 +13,11 @@ public static partial class ResourceUrlSources
 
         var proxies = proxyListString.Split(',');
         var fallbacks = fallbackListString.Split(',');
-        // Fallbacks are always appended and duplicates kept, so a blank fallback string adds one
-        // empty entry that is still processed.
-        proxies = proxies.Concat(fallbacks).ToArray();
+        // Fallbacks are appended with duplicates kept; a blank fallback string splits into one
+        // empty entry, so a blank first entry skips the append.
+        if (!string.IsNullOrWhiteSpace(fallbacks[0])) {
+            proxies = proxies.Concat(fallbacks).ToArray();
+        }
 
         foreach (var url in proxies)
         {
@@ -33,7 +36,7 @@ public static partial class ResourceUrlSources
             {
                 candidateURL = metadata[z.oz(-1102996930)];
             }
-            // Encoded twice, and unlike the page variant no query suffix is added here.
+            // Decoded twice, and unlike the page variant no query suffix is added here.
             candidateURL = cj.xe(candidateURL);
             candidateURL = cj.xe(candidateURL);
             var target = new ResourceUrlTarget();
@@ -43,5 +46,16 @@ public static partial class ResourceUrlSources
             target.sx(new Uri(candidateURL));
             yield return target;
         }
+    }
+
+    internal static string qw(string URL)
+    {
+        return cj.ayg(URL)["proxies"];
+    }
+
+    internal static string awu(string URL)
+    {
+        string fallbacks;
+        return cj.ayg(URL).TryGetValue("fallbacks", out fallbacks) ? fallbacks : string.Empty;
     }
 }

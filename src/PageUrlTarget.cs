@@ -1,0 +1,27 @@
+using System;
+
+public sealed class PageUrlTarget
+{
+    private bool isM3u8;
+    private Uri uri;
+
+    public void sh(bool isM3u8)
+    {
+        this.isM3u8 = isM3u8;
+    }
+
+    public void sh(Uri uri)
+    {
+        this.uri = uri;
+    }
+
+    public bool IsM3u8()
+    {
+        return isM3u8;
+    }
+
+    public Uri GetUri()
+    {
+        return uri;
+    }
+}
