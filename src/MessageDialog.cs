@@ -102,6 +102,7 @@ public sealed partial class MessageDialog : Form {
                 dialog.GetButtons().Add(item);
             }
             dialog.ShowDialog();
+            outcome = (NoticeResult)dialog.GetResult();
         }
         return outcome;
     }

@@ -47,9 +47,13 @@ public class MessageDialogTests {
     }
 
     [Fact]
-    public void ShowSimpleReturnsOkAfterClick() {
-        DialogItem ok = new DialogItem("OK", 1);
+    public void ShowSimpleReturnsClickedValue() {
+        DialogItem ok = new DialogItem("OK", (int)NoticeResult.Ok);
         WhenShown(dialog => ok.PerformClick());
         Assert.Equal(NoticeResult.Ok, MessageDialog.ShowSimple("Title", "Message", new List<DialogItem> { ok }));
+
+        DialogItem other = new DialogItem("Other", 1);
+        WhenShown(dialog => other.PerformClick());
+        Assert.Equal((NoticeResult)1, MessageDialog.ShowSimple("Title", "Message", new List<DialogItem> { new DialogItem("OK", (int)NoticeResult.Ok), other }));
     }
 }
