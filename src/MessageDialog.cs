@@ -76,12 +76,12 @@ public sealed partial class MessageDialog : Form {
             }
             foreach (DialogItem item in items) {
                 item.abs(dialog);
-                item.abs(new EventHandler<ItemEventArgs<DialogItem>>(OnItemClicked));
+                item.abs(OnItemClicked);
                 dialog.GetButtons().Add(item);
             }
             // The checkbox is added after the buttons, so it sits at the left end of the row.
             if (holder.checkBox != null) {
-                holder.checkBox.CheckedChanged += new EventHandler(holder.vy);
+                holder.checkBox.CheckedChanged += holder.vy;
                 dialog.GetButtons().Add(holder.checkBox);
             }
             dialog.ShowDialog();
@@ -98,7 +98,7 @@ public sealed partial class MessageDialog : Form {
             dialog.SetMessage(message);
             foreach (DialogItem item in items) {
                 item.abs(dialog);
-                item.abs(new EventHandler<ItemEventArgs<DialogItem>>(OnItemClicked));
+                item.abs(OnItemClicked);
                 dialog.GetButtons().Add(item);
             }
             dialog.ShowDialog();
