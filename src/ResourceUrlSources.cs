@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using z = StringResources;
 
 public static partial class ResourceUrlSources
