@@ -181,11 +181,8 @@ public sealed partial class MessageDialog : Form {
         this.ResumeLayout(false);
     }
 
-    private sealed partial class CheckBoxHolder {
+    private sealed class CheckBoxHolder {
         public CheckBox checkBox;
-
-        public CheckBoxHolder() {
-        }
 
         public void vy(object sender, EventArgs e) {
         }
