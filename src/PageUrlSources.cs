@@ -41,7 +41,7 @@ public static partial class PageUrlSources
             }
             candidateURL = cj.xe(candidateURL);
             candidateURL = cj.xe(candidateURL);
-            // Adds the suffix only if the encoded address lacks that key.
+            // Adds the suffix only if the decoded address lacks that key.
             if (!cj.ayg(candidateURL).ContainsKey(z.oz(-1102996870)))
             {
                 candidateURL += string.Format(z.oz(-1102996917), z.oz(-1102996870), z.oz(-1102996902));
